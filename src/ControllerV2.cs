@@ -517,7 +517,7 @@ public class ControllerV2 : MonoBehaviour {
 		else if(CPUString != "Used")
 		{
 			ToastManagerV1.Go = true;
-			ToastManagerV1.ToasterText.GetComponent<Text>().text = ToastManagerV1.staticBuyMotherBoard;
+			ToastManagerV1.ToasterText.GetComponent<Text>().text = ToastManagerV1.staticInstallCPU;
 		}
 	}
 	
@@ -538,7 +538,7 @@ public class ControllerV2 : MonoBehaviour {
 		else if(MotherBoardString != "Used")
 		{
 			ToastManagerV1.Go = true;
-			ToastManagerV1.ToasterText.GetComponent<Text>().text = ToastManagerV1.staticInstallCPU;
+			ToastManagerV1.ToasterText.GetComponent<Text>().text = ToastManagerV1.staticBuyMotherBoard;
 		}
 	}
 	#endregion

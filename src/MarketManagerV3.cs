@@ -79,6 +79,7 @@ public class MarketManagerV3 : MonoBehaviour
             RichHeisen += 1;
             PlayerPrefs.SetInt("RichHeisen", RichHeisen);
             PlayerPrefs.SetString("CPU", "High");
+            CPUString = "High";
             PlayerPrefs.SetInt("Money", Money);
             PlayerPrefs.SetInt("SellMoney", SellMoney);
             // Writes every key set above to disk now instead of waiting for the application to
@@ -114,6 +115,7 @@ public class MarketManagerV3 : MonoBehaviour
             Money = Money - 200;
             SellMoney = SellMoney + 200;
             PlayerPrefs.SetString("CPU", "Middle");
+            CPUString = "Middle";
             PlayerPrefs.SetInt("Money", Money);
             PlayerPrefs.SetInt("SellMoney", SellMoney);
             PlayerPrefs.Save();
@@ -144,6 +146,7 @@ public class MarketManagerV3 : MonoBehaviour
             RichHeisen += 1;
             PlayerPrefs.SetInt("RichHeisen", RichHeisen);
             PlayerPrefs.SetString("VideoCard", "High");
+            VideoCardString = "High";
             PlayerPrefs.SetInt("Money", Money);
             PlayerPrefs.SetInt("SellMoney", SellMoney);
             PlayerPrefs.Save();
@@ -170,6 +173,7 @@ public class MarketManagerV3 : MonoBehaviour
             Money = Money - 250;
             SellMoney = SellMoney + 250;
             PlayerPrefs.SetString("VideoCard", "Middle");
+            VideoCardString = "Middle";
             PlayerPrefs.SetInt("Money", Money);
             PlayerPrefs.SetInt("SellMoney", SellMoney);
             PlayerPrefs.Save();
@@ -198,6 +202,7 @@ public class MarketManagerV3 : MonoBehaviour
             RichHeisen += 1;
             PlayerPrefs.SetInt("RichHeisen", RichHeisen);
             PlayerPrefs.SetString("MotherBoard", "High");
+            MotherBoardString = "High";
             PlayerPrefs.SetInt("Money", Money);
             PlayerPrefs.SetInt("SellMoney", SellMoney);
             PlayerPrefs.Save();
@@ -228,6 +233,7 @@ public class MarketManagerV3 : MonoBehaviour
             PlayerPrefs.SetInt("RichHeisen", RichHeisen);
             PlayerPrefs.SetInt("SellMoney", SellMoney);
             PlayerPrefs.SetString("Case", "Middle");
+            CaseString = "Middle";
             PlayerPrefs.SetInt("Money", Money);
             PlayerPrefs.Save();
         }
@@ -256,6 +262,7 @@ public class MarketManagerV3 : MonoBehaviour
             PlayerPrefs.SetInt("RichHeisen", RichHeisen);
             PlayerPrefs.SetInt("SellMoney", SellMoney);
             PlayerPrefs.SetString("RAM", "Middle");
+            RAMString = "Middle";
             PlayerPrefs.SetInt("Money", Money);
             PlayerPrefs.Save();
         }
@@ -282,6 +289,7 @@ public class MarketManagerV3 : MonoBehaviour
             SellMoney = SellMoney + 20;
             PlayerPrefs.SetInt("SellMoney", SellMoney);
             PlayerPrefs.SetString("PowerBlock", "300Watt");
+            PowerBlockString = "300Watt";
             PlayerPrefs.SetInt("Money", Money);
             PlayerPrefs.Save();
         }
@@ -310,6 +318,7 @@ public class MarketManagerV3 : MonoBehaviour
             PlayerPrefs.SetInt("RichHeisen", RichHeisen);
             PlayerPrefs.SetInt("SellMoney", SellMoney);
             PlayerPrefs.SetString("Cooler", "High");
+            CoolerString = "High";
             PlayerPrefs.SetInt("Money", Money);
             PlayerPrefs.Save();
         }
@@ -338,6 +347,7 @@ public class MarketManagerV3 : MonoBehaviour
             PlayerPrefs.SetInt("RichHeisen", RichHeisen);
             PlayerPrefs.SetInt("SellMoney", SellMoney);
             PlayerPrefs.SetString("Data", "High");
+            DataString = "High";
             PlayerPrefs.SetInt("Money", Money);
             PlayerPrefs.Save();
         }
