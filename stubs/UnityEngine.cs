@@ -120,7 +120,7 @@ namespace UnityEngine
     /// <summary>Int and string values by key, kept in the file that the host names, read on first use, written by Save.</summary>
     public static class PlayerPrefs
     {
-        internal static string path;
+        static string path;
         static Dictionary<string, object> values;
 
         static Dictionary<string, object> Values => values ??= File.Exists(path)
