@@ -76,7 +76,7 @@ public class JobTests : IDisposable
     public void Job1_WorkshopSavesDefaultsAndShowsBoughtParts()
     {
         Assert.Equal("You have 2000$", Text("MoneyField"));
-        Open("Start");
+        Open("Market");
         Assert.Equal(2000, PlayerPrefs.GetInt("Money"));
         Assert.True(PlayerPrefs.HasKey("CPU"));
 
