@@ -195,14 +195,15 @@ namespace UnityEngine
         public static void Frame()
         {
             time += FrameLength;
-            foreach (var script in Scripts().Where(s => !s.started))
+            var scripts = Scripts();
+            foreach (var script in scripts.Where(s => !s.started))
             {
                 script.started = true;
                 Call(script, "Start");
             }
-            foreach (var script in Scripts())
+            foreach (var script in scripts)
                 Call(script, "FixedUpdate");
-            foreach (var script in Scripts())
+            foreach (var script in scripts)
                 Call(script, "Update");
             keysDown.Clear();
             foreach (var call in pending.Where(p => p.due <= time + 1e-6).ToList())
