@@ -523,7 +523,7 @@ public class ControllerV2 : MonoBehaviour {
 	
 	public void ClickPowerBlock()
 	{
-		if(CaseString != String.Empty && MotherBoardString == "Used")
+		if(CaseString != String.Empty && MotherBoardString == "Used" && PowerBlockString != String.Empty)
 		{
 			PowerBlockString = "Used";
 			NewPowerBlockObject.GetComponent<Image>().sprite = PowerBlock;
@@ -642,8 +642,10 @@ public class ControllerV2 : MonoBehaviour {
 	
 	private void Achievments()
 	{
-		Social.localUser.Authenticate((bool success) => {});
-		Social.ShowAchievementsUI();
+		Social.localUser.Authenticate((bool success) => {
+			if (success)
+				Social.ShowAchievementsUI();
+		});
 	}
 	#endregion
 }

@@ -162,6 +162,8 @@ public class JobTests : IDisposable
         Assert.Null(GameObject.Find("CPUObject"));
         Assert.False(Scenes.Press("ClickCPU"));
         Assert.Equal("ZeroTexture", SpriteOf("NewRAMObject"));
+        Press("ClickPowerBlock");
+        Assert.NotNull(GameObject.Find("PowerBlockObject"));
     }
 
     [Fact]
