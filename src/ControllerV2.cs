@@ -394,7 +394,7 @@ public class ControllerV2 : MonoBehaviour {
 	
 	
 	
-	#region BosoBerdko
+	#region Install
 	public void ClickCPU()
 	{
 		if(CaseString != String.Empty && MotherBoardString == "Used" && CPUString != String.Empty)
