@@ -11,7 +11,7 @@ using Xunit;
 /// <summary>
 /// Each test plays the scenes as the example builds them, from its own fresh preferences file.
 /// </summary>
-public class JobTests : IDisposable
+public class GameTests : IDisposable
 {
     const string AlreadyPurchased = "You have already purchased this type of component";
     const string NotEnoughMoney = "You do not have enough money to buy this component";
@@ -19,7 +19,7 @@ public class JobTests : IDisposable
     static readonly string[] Fittings = { "MotherBoard", "CPU", "VideoCard", "RAM", "Data", "Cooler", "PowerBlock" };
     readonly string prefs = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs");
 
-    public JobTests()
+    public GameTests()
     {
         ToastManagerV1.Go = false;
         PlayGamesPlatform.Instance.Achievements.Clear();
@@ -73,7 +73,7 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void Job1_WorkshopSavesDefaultsAndShowsBoughtParts()
+    public void WorkshopSavesDefaultsAndShowsBoughtParts()
     {
         Assert.Equal("You have 2000$", Text("MoneyField"));
         Open("Market");
@@ -89,7 +89,7 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void Job2_EveryButtonLoadsItsSceneAfterTheReactionTime()
+    public void EveryButtonLoadsItsSceneAfterTheReactionTime()
     {
         Assert.True(Scenes.Press("PressButtonMarket"));
         Engine.Run(0.36f);
@@ -109,7 +109,7 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void Job3_ShopChargesSavesAndRefusesAnOwnedPart()
+    public void ShopChargesSavesAndRefusesAnOwnedPart()
     {
         Press("PressButtonMarket", "PressCPUScene", "CPU_High");
         Open("CPU");
@@ -152,7 +152,7 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void Job4_FittedPartsMoveIntoTheCase()
+    public void FittedPartsMoveIntoTheCase()
     {
         Seed("Start", ("Case", "Middle"), ("MotherBoard", "High"), ("CPU", "High"), ("VideoCard", "Low"));
         Press("ClickMotherBoard", "ClickCPU", "ClickVideoCard");
@@ -187,7 +187,7 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void Job5_SeventhPartSellsTheComputerThreeSecondsLater()
+    public void SeventhPartSellsTheComputerThreeSecondsLater()
     {
         Seed("Start", ("Money", 100), ("SellMoney", 1000), ("Case", "Middle"), ("MotherBoard", "High"), ("CPU", "Middle"),
             ("VideoCard", "High"), ("RAM", "Middle"), ("Data", "High"), ("Cooler", "High"), ("PowerBlock", "300Watt"));
@@ -209,7 +209,7 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void Job6_AchievementsReportedAndShown()
+    public void AchievementsReportedAndShown()
     {
         var achievements = PlayGamesPlatform.Instance.Achievements;
         Assert.Equal(new[] { "ACHIEVEMENT_ID_PLACEHOLDER_1" }, achievements.Keys);
@@ -224,7 +224,7 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void Job7_RateMenuLightsStarsAndRates()
+    public void RateMenuLightsStarsAndRates()
     {
         Assert.False(Scenes.Press("ClickOneStar"));
         Press("PressButtonRateUs");
@@ -245,7 +245,7 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void Job8_ToastRisesHoldsAndSlidesBack()
+    public void ToastRisesHoldsAndSlidesBack()
     {
         Engine.Press(KeyCode.G);
         Engine.Run(1);
